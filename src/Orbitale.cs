@@ -1,0 +1,38 @@
+using UnityEngine;
+
+/// <summary>
+/// Tints the marker and pulses its uniform scale between 0.12 and 0.125.
+/// </summary>
+public class Orbitale : MonoBehaviour
+{
+
+	void Start()
+	{
+
+		// Subtracting lowers blue by 1 and alpha by 0.3; color channels clamp at zero.
+		renderer.material.color -= new Color(0f, 0f, 1f,0.3f);
+
+	}
+
+	void Update()
+	{
+
+		PulseObject();
+
+	}
+
+	private void PulseObject()
+	{
+
+		float controlTime = 1.5f;
+		float maxScale = 0.125f;
+		float minScale = 0.12f;
+		// The sine is mapped from -1..1 to 0..1; at 1.5 cycles a second one pulse lasts about 0.67
+		// s.
+		float time = (Mathf.Sin(Time.time * (controlTime * 2f * Mathf.PI)) + 1f) / 2f;
+		time = Mathf.Lerp(minScale, maxScale, time);
+		
+		transform.localScale = new Vector3(time, time, time);
+
+	}
+}
