@@ -1,5 +1,5 @@
 // The start: plays Unity's part for one script of src/. It puts the script on a GameObject, as a
-// scene holds it, sends Start, plays one frame for each
+// scene holds it (for AppManager, it builds the AR scene), sends Start, plays one frame for each
 // step and prints the objects' state after the last frame.
 using System;
 using System.Collections.Generic;
@@ -8,6 +8,7 @@ using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
 using UnityEngine;
+using Vuforia;
 
 public static class Program
 {
@@ -17,11 +18,11 @@ public static class Program
 	public static int Main(string[] args)
 	{
 		Type script = args.Length == 0 ? null : typeof(Menu).Assembly.GetType(args[0]);
-		if (script == null || !script.IsSubclassOf(typeof(MonoBehaviour)) || !args.Skip(1).All(step => Regex.IsMatch(step, @"^(\d+(\.\d+)?,\d+(\.\d+)?|\+\d+(\.\d+)?)$")))
+		if (script == null || !script.IsSubclassOf(typeof(MonoBehaviour)) || !args.Skip(1).All(step => Regex.IsMatch(step, @"^(\d+(\.\d+)?,\d+(\.\d+)?|\+\d+(\.\d+)?|pause)$")))
 		{
 			Console.Error.WriteLine("usage: dotnet run --project example -- SCRIPT [STEP...]");
-			Console.Error.WriteLine("SCRIPT: a script of src/, such as Menu");
-			Console.Error.WriteLine("STEP: X,Y taps that point, +S plays the frame S seconds after the last");
+			Console.Error.WriteLine("SCRIPT: a script of src/, such as Menu or AppManager");
+			Console.Error.WriteLine("STEP: X,Y taps that point, +S plays the frame S seconds after the last, pause pauses the app");
 			return 2;
 		}
 		Run(args);
@@ -33,10 +34,15 @@ public static class Program
 	/// </summary>
 	public static void Run(params string[] args)
 	{
-		List<GameObject> scene = ScriptScene(typeof(Menu).Assembly.GetType(args[0]));
+		List<GameObject> scene = args[0] == "AppManager" ? ArScene() : ScriptScene(typeof(Menu).Assembly.GetType(args[0]));
 		foreach (GameObject gameObject in scene)
 		{
 			gameObject.SendMessage("Start");
+		}
+		if (args[0] == "AppManager")
+		{
+			// The camera finds the image target.
+			scene[1].GetComponent<TrackableBehaviour>().OnTrackerUpdate(TrackableBehaviour.Status.TRACKED);
 		}
 
 		string[] steps = args.Length > 1 ? args.Skip(1).ToArray() : new string[] { "" };
@@ -69,7 +75,38 @@ public static class Program
 	}
 
 	/// <summary>
-	/// One frame: Update, then OnGUI, on every object, after the step's tap, or time.
+	/// The AR scene: the camera with the settings panel, and an image target with its two models,
+	/// the tower hidden; the two data sets loaded, StonesAndChips active.
+	/// </summary>
+	static List<GameObject> ArScene()
+	{
+		GameObject camera = new GameObject("ARCamera");
+		camera.AddComponent<AppManager>();
+		camera.AddComponent<ImageTargetUIEventHandler>();
+		GameObject target = new GameObject("ImageTarget");
+		target.AddComponent<ImageTargetBehaviour>();
+		target.AddComponent<ImageTargetTrackableEventHandler>();
+
+		ImageTracker tracker = TrackerManager.Instance.GetTracker<ImageTracker>();
+		tracker.CreateDataSet().Load("QCAR/StonesAndChips.xml");
+		tracker.CreateDataSet().Load("QCAR/Tarmac.xml");
+		tracker.ActivateDataSet(tracker.GetDataSets().First());
+		tracker.Start();
+
+		return new List<GameObject> { camera, target, Model("tower", target, false), Model("teapot", target, true) };
+	}
+
+	static GameObject Model(string name, GameObject target, bool shown)
+	{
+		GameObject model = new GameObject(name);
+		model.transform.parent = target.transform;
+		model.AddComponent<Renderer>().enabled = shown;
+		model.AddComponent<Collider>().enabled = shown;
+		return model;
+	}
+
+	/// <summary>
+	/// One frame: Update, then OnGUI, on every object, after the step's tap, time or pause.
 	/// </summary>
 	static void Frame(List<GameObject> scene, int number, string step)
 	{
@@ -78,6 +115,13 @@ public static class Program
 		if (step.StartsWith("+"))
 		{
 			seconds = float.Parse(step.Substring(1), CultureInfo.InvariantCulture);
+		}
+		else if (step == "pause")
+		{
+			foreach (GameObject gameObject in scene)
+			{
+				gameObject.SendMessage("OnApplicationPause", true);
+			}
 		}
 		else if (step != "")
 		{
