@@ -18,7 +18,7 @@ public static class Program
 	public static int Main(string[] args)
 	{
 		Type script = args.Length == 0 ? null : typeof(Menu).Assembly.GetType(args[0]);
-		if (script == null || !script.IsSubclassOf(typeof(MonoBehaviour)) || !args.Skip(1).All(step => Regex.IsMatch(step, @"^(\d+(\.\d+)?,\d+(\.\d+)?|\+\d+(\.\d+)?|pause)$")))
+		if (script == null || !script.IsSubclassOf(typeof(MonoBehaviour)) || script.IsAbstract || !args.Skip(1).All(step => Regex.IsMatch(step, @"^(\d+(\.\d+)?,\d+(\.\d+)?|\+\d+(\.\d+)?|pause)$")))
 		{
 			Console.Error.WriteLine("usage: dotnet run --project example -- SCRIPT [STEP...]");
 			Console.Error.WriteLine("SCRIPT: a script of src/, such as Menu or AppManager");
@@ -130,6 +130,7 @@ public static class Program
 		}
 		Time.deltaTime = seconds;
 		Time.time += seconds;
+		Time.frameCount = number;
 
 		Console.WriteLine("-- frame " + number + " at " + Time.time.ToString("0.###", CultureInfo.InvariantCulture) + " s" + (step == "" ? "" : ": " + step));
 		foreach (GameObject gameObject in scene)

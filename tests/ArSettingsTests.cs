@@ -15,11 +15,14 @@ public class ArSettingsTests : Play
 	[Fact]
 	public void TapFocusesOnceAndDoubleTapShowsThePanel()
 	{
-		string[] frames = Ar("540,1800 +1 " + Open);
+		// The double tap lands on About's row: the panel, not yet on screen, takes none of it.
+		string[] frames = Ar("540,1800 +1 540,300 540,300 +1");
 
 		Assert.Contains("SetFocusMode FOCUS_MODE_TRIGGERAUTO\nCameraDevice.SetFocusMode FOCUS_MODE_CONTINUOUSAUTO\n", frames[1]);
 		Assert.DoesNotContain("Button", frames[2] + frames[3]);
 		Assert.Contains("Button [ ] Extended Tracking (108, 384, 864, 192)", frames[4]);
+		Assert.Contains("Button [ ] About (108, 192, 864, 192)", frames[5]);
+		Assert.DoesNotContain("LoadLevel", string.Concat(frames));
 	}
 
 	[Fact]

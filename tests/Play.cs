@@ -18,6 +18,7 @@ public abstract class Play
 		Application.isLoadingLevel = false;
 		Application.platform = RuntimePlatform.Android;
 		Time.time = 0;
+		Time.frameCount = 0;
 		CameraDevice.Instance = new CameraDevice();
 		TrackerManager.Instance = new TrackerManager();
 	}

@@ -1,6 +1,6 @@
 // Stands in for Unity's Application, Screen, Time, Input and Debug. What the host sets (the
-// screen, the time, the platform, the tap of the coming frame) is settable here; loads, links and
-// logs print a line, as no scene is loaded and no browser opened.
+// screen, the time and frame count, the platform, the tap of the coming frame) is settable here;
+// loads, links and logs print a line, as no scene is loaded and no browser opened.
 using System;
 
 namespace UnityEngine
@@ -54,6 +54,11 @@ namespace UnityEngine
 		public static float time { get; set; }
 
 		public static float deltaTime { get; set; }
+
+		/// <summary>
+		/// The number of the frame that plays, from 1.
+		/// </summary>
+		public static int frameCount { get; set; }
 	}
 
 	public static class Input
