@@ -88,7 +88,7 @@ public class MenuCours : MonoBehaviour
 
 		// Each button is a tenth of the screen wide along the bottom tenth; at 1080x1920 a button
 		// is 108x192 at y=1728.
-		if (GUI.Button (new Rect (Screen.width*0/10, Screen.height*9/10, Screen.width*1/10,Screen.height/10),icon0)) {Application.LoadLevel ("menu3");}
+		if (GUI.Button (new Rect (Screen.width*0/10, Screen.height*9/10, Screen.width*1/10,Screen.height/10),icon0e)) {Application.LoadLevel ("menu3");}
 		// Each choice button sets its own flag and clears the others, so at most one sheet is
 		// drawn.
 		if (GUI.Button (new Rect (Screen.width*2/10, Screen.height*9/10, Screen.width*1/10,Screen.height/10),icon0)) {Choix0=true;Choix1=false;Choix2=false;Choix3=false;Choix4=false;Choix5=false;}

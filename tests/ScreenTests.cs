@@ -101,6 +101,7 @@ public class ScreenTests : Play
 		string[] frames = Run("MenuCours", "270,1824", "378,1824", "486,1824", "594,1824", "702,1824", "810,1824", "54,1824");
 
 		Assert.Contains("PlayOneShot impact 0.7", frames[0]);
+		Assert.Contains("Button back (0, 1728, 108, 192)", frames[1]);
 		for (int choice = 0; choice < sheets.Length; choice++)
 		{
 			Assert.Single(frames[choice + 1].Split('\n'), line => line.Contains("(54, 0, 972, 1404)"));
