@@ -24,15 +24,15 @@ public class Orbitale2 : MonoBehaviour
 	private void PulseObject()
 	{
 
-		float controlTime = 1.5f;
+		float pulseRatePerSecond = 1.5f;
 		float maxScale = 0.125f;
 		float minScale = 0.12f;
 		// The sine is mapped from -1..1 to 0..1; at 1.5 cycles a second one pulse lasts about 0.67
 		// s.
-		float time = (Mathf.Sin(Time.time * (controlTime * 2f * Mathf.PI)) + 1f) / 2f;
-		time = Mathf.Lerp(minScale, maxScale, time);
+		float scaleFactor = (Mathf.Sin(Time.time * (pulseRatePerSecond * 2f * Mathf.PI)) + 1f) / 2f;
+		scaleFactor = Mathf.Lerp(minScale, maxScale, scaleFactor);
 		
-		transform.localScale = new Vector3(time, time, time);
+		transform.localScale = new Vector3(scaleFactor, scaleFactor, scaleFactor);
 
 	}
 }

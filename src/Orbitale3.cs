@@ -24,14 +24,14 @@ public class Orbitale3 : MonoBehaviour
 	private void PulseObject()
 	{
 
-		float controlTime = 2f;
+		float pulseRatePerSecond = 2f;
 		float maxScale = 0.125f;
 		float minScale = 0.12f;
 		// At 2 cycles a second one pulse lasts 0.5 s; the sine is mapped to 0..1 before the lerp.
-		float time = (Mathf.Sin(Time.time * (controlTime * 2f * Mathf.PI)) + 1f) / 2f;
-		time = Mathf.Lerp(minScale, maxScale, time);
+		float scaleFactor = (Mathf.Sin(Time.time * (pulseRatePerSecond * 2f * Mathf.PI)) + 1f) / 2f;
+		scaleFactor = Mathf.Lerp(minScale, maxScale, scaleFactor);
 		
-		transform.localScale = new Vector3(time, time, time);
+		transform.localScale = new Vector3(scaleFactor, scaleFactor, scaleFactor);
 
 	}
 }
