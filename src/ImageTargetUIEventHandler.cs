@@ -370,17 +370,17 @@ public class ImageTargetUIEventHandler : ISampleAppUIEventHandler
 	{
 		
 		//Toggle model visibility:
-		ImageTargetTrackableEventHandler[] itteh = FindObjectsOfType(typeof(ImageTargetTrackableEventHandler)) as ImageTargetTrackableEventHandler[];
-		foreach(var it in itteh){							
+		ImageTargetTrackableEventHandler[] trackableEventHandlers = FindObjectsOfType(typeof(ImageTargetTrackableEventHandler)) as ImageTargetTrackableEventHandler[];
+		foreach(var it in trackableEventHandlers){							
 			if(it.isBeingTracked) {//We don't show the model, if it's not detected	marker:							
-				Renderer[] rd = it.GetComponentsInChildren<Renderer>();
-				Collider[] _colliders = it.GetComponentsInChildren<Collider>();
-				foreach (Renderer r in rd) {
+				Renderer[] renderers = it.GetComponentsInChildren<Renderer>();
+				Collider[] colliders = it.GetComponentsInChildren<Collider>();
+				foreach (Renderer r in renderers) {
 					if(r.gameObject.name == "tower") r.enabled = tf;
 					if(r.gameObject.name == "teapot") r.enabled = !tf;											
 				}
 				
-				foreach (Collider col in _colliders) {
+				foreach (Collider col in colliders) {
 					if(col.gameObject.name == "tower") col.enabled = tf;
 					if(col.gameObject.name == "teapot") col.enabled = !tf;
 				}
@@ -398,36 +398,36 @@ public class ImageTargetUIEventHandler : ISampleAppUIEventHandler
     /// targets it returns true.
     /// </summary>
     bool ExtendedTracking(bool tf)
-    {   //this will turn on (EnableExtendedTracking) and off (DisableExtendedTracking) the extended tracking for all image targets
+    {   //this will turn on (StartExtendedTracking) and off (StopExtendedTracking) the extended tracking for all image targets
         StateManager stateManager = TrackerManager.Instance.GetStateManager();
 
-        bool failed = true;
+        bool succeeded = true;
         var behaviours = stateManager.GetTrackableBehaviours();
-        foreach (var mTB in behaviours)
+        foreach (var behaviour in behaviours)
         {
-            ImageTargetBehaviour tb = mTB as ImageTargetBehaviour;
+            ImageTargetBehaviour tb = behaviour as ImageTargetBehaviour;
   
             if (tb != null)
             {
                 if (tf)
                 {
                     if (!tb.ImageTarget.StartExtendedTracking())
-                        failed = false;
+                        succeeded = false;
                 }
                 else
                 {
                     if (!tb.ImageTarget.StopExtendedTracking())
-                        failed = false;
+                        succeeded = false;
                 }
             }
         }
 
-        if (!failed)
+        if (!succeeded)
         {
             Debug.LogWarning("Extended Tracking Failed!");
         }
 
-        return failed;
+        return succeeded;
     }
 
     #endregion // PRIVATE_METHODS
