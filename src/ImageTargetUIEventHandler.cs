@@ -339,10 +339,9 @@ public class ImageTargetUIEventHandler : ISampleAppUIEventHandler
     {
         ImageTracker tracker = TrackerManager.Instance.GetTracker<ImageTracker>();
         var datasets = tracker.GetDataSets();
-        var activeDataSets = tracker.GetActiveDataSets();
-        var activeDataSet = activeDataSets.ToList();
+        var activeDataSets = tracker.GetActiveDataSets().ToList();
 
-		foreach (DataSet ds in activeDataSet)
+		foreach (DataSet ds in activeDataSets)
         {
             tracker.DeactivateDataSet(ds);
         }
